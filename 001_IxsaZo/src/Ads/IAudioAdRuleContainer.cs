@@ -1,0 +1,7 @@
+using IxsaZo.Api;
+using IxsaZo.Api.IxsaZoAPI;
+using static IxsaZo.Ads.AdRuleCollection;
+
+namespace IxsaZo.Ads
+{
+}

@@ -1,0 +1,5 @@
+using IxsaZo.Api.IxsaZoAPI;
+
+namespace IxsaZo.Playback
+{
+}

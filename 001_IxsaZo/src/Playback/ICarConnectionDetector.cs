@@ -1,0 +1,10 @@
+namespace IxsaZo.Playback
+{
+    /// <summary>
+    /// Reports whether the device is connected to a car system.
+    /// </summary>
+    public interface ICarConnectionDetector
+    {
+        bool CarSystemConnected { get; }
+    }
+}

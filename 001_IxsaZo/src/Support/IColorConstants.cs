@@ -1,0 +1,6 @@
+using Android.Content.Res;
+ 
+namespace IxsaZo.Support
+{
+    
+}

@@ -1,0 +1,10 @@
+namespace IxsaZo.Android.Ads
+{
+    /// <summary>
+    /// Tells whether an ad is ready to show at once.
+    /// </summary>
+    public interface IHavePreparedAd
+    {
+        bool HavePreparedAd { get; }
+    }
+}
