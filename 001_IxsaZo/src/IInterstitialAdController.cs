@@ -1,5 +1,4 @@
 using IxsaZo.Ads;
-using IxsaZo.Api.IxsaZoAPI;
 
 namespace IxsaZo
 {

@@ -1,7 +1,6 @@
 using System;
 using IxsaZo.Api;
-using IxsaZo.Api.IxsaZoAPI;
-using static IxsaZo.Ads.AdRuleCollection;
+using static IxsaZo.Api.IxsaZoAPI;
 
 namespace IxsaZo.Ads
 {

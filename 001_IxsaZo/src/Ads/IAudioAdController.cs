@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using IxsaZo.Api.IxsaZoAPI;
 using IxsaZo.Playback;
 
 namespace IxsaZo.Ads

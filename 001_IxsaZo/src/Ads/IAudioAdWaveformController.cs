@@ -1,4 +1,3 @@
-using IxsaZo.Api.IxsaZoAPI;
 
 namespace IxsaZo.Ads
 {

@@ -1,5 +1,5 @@
 using System;
-using IxsaZo.Api.IxsaZoAPI;
+using static IxsaZo.Api.IxsaZoAPI;
 
 namespace IxsaZo.Api
 {

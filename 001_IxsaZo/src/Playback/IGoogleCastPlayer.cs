@@ -1,5 +1,4 @@
 using System;
-using IxsaZo.Api.IxsaZoAPI;
 
 namespace IxsaZo.Playback
 {

@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using IxsaZo.Api.IxsaZoAPI;
 
 namespace IxsaZo.Playback
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Threading.Tasks;
-using IxsaZo.Api.IxsaZoAPI;
+using static IxsaZo.Api.IxsaZoAPI;
 using IxsaZo.Network;
 
 namespace IxsaZo.Playback

@@ -1,4 +1,3 @@
-using ModernHttpClient;
 using IxsaZo.Api;
 using Debug = System.Diagnostics.Debug;
 using System.Linq;

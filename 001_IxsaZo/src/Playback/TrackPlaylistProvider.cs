@@ -6,7 +6,7 @@ namespace IxsaZo.Playback
     using System.Threading.Tasks;
     using Annotations;
     using Api;
-    using Api.IxsaZoAPI;
+    using static Api.IxsaZoAPI;
     using IxsaZo.Support;
     using Logging;
     using System.Threading;

@@ -1,5 +1,4 @@
 using IxsaZo.Annotations;
-using IxsaZo.Features;
 
 namespace IxsaZo.Player
 {

@@ -1,6 +1,5 @@
 using IxsaZo.Annotations;
 using IxsaZo.Api;
-using IxsaZo.Features;
 
 namespace IxsaZo.Player
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using IxsaZo.Ads;
-using IxsaZo.Api.IxsaZoAPI;
 using IxsaZo.Playback;
 
 namespace IxsaZo.Android.Playback

@@ -1,5 +1,4 @@
 using IxsaZo.Support;
-using Org.Json;
 using Android.App;
 using Android.Content;
 

@@ -1,0 +1,10 @@
+namespace IxsaZo.Logging
+{
+    public static class LogManager
+    {
+        public static Logger GetLogger(string name)
+        {
+            return new Logger(name);
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace IxsaZo.Support
+{
+    public class DataLoadEventArgs : EventArgs
+    {
+    }
+}
