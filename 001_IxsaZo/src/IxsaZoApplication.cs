@@ -7,6 +7,7 @@ using System.Threading.Tasks;
 using IxsaZo.Api;
 using IxsaZo.Logging;
 using IxsaZo.Network;
+using IxsaZo.Playback;
 using static IxsaZo.Api.IxsaZoAPI;
 
 namespace IxsaZo
@@ -31,12 +32,14 @@ namespace IxsaZo
         private Task favoritesSaving = Task.CompletedTask;
         private bool renewingSession;
 
-        public IxsaZoApplication(IConfig config, IxsaZoAPI api, string deviceId)
+        public IxsaZoApplication(IConfig config, IxsaZoAPI api, string deviceId, ITrackPlayerProvider trackPlayerProvider)
         {
             Config = config;
             Api = api;
             this.deviceId = deviceId;
             Instance = this;
+            ScheduledEventMonitor = new ScheduledEventMonitor(this);
+            AudioPlayer = new AudioPlayer(this, trackPlayerProvider);
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
@@ -46,6 +49,10 @@ namespace IxsaZo
         public IConfig Config { get; }
 
         public IxsaZoAPI Api { get; }
+
+        public AudioPlayer AudioPlayer { get; }
+
+        public ScheduledEventMonitor ScheduledEventMonitor { get; }
 
         public IxsaZoAPI.MemberSession MemberSession
         {

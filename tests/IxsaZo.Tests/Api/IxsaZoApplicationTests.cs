@@ -19,7 +19,7 @@ namespace IxsaZo.Tests.Api
             UiThread.Run(async () =>
             {
                 using var server = Server.Start();
-                var app = new IxsaZoApplication(null, new IxsaZoAPI(server.BaseAddress), "jr-demo-device");
+                var app = new IxsaZoApplication(null, new IxsaZoAPI(server.BaseAddress), "jr-demo-device", null);
                 var uiThread = Environment.CurrentManagedThreadId;
                 var raised = new List<string>();
                 app.PropertyChanged += (sender, args) =>
@@ -60,7 +60,7 @@ namespace IxsaZo.Tests.Api
             UiThread.Run(async () =>
             {
                 using var server = Server.Start(dataPath: UiThread.TestData());
-                var app = new IxsaZoApplication(null, new IxsaZoAPI(server.BaseAddress), "known-device");
+                var app = new IxsaZoApplication(null, new IxsaZoAPI(server.BaseAddress), "known-device", null);
                 await app.Start();
                 var alpha = app.AllChannels.Single(channel => channel.Key == "alpha");
                 var raised = 0;
@@ -87,7 +87,7 @@ namespace IxsaZo.Tests.Api
             {
                 using var server = Server.Start(dataPath: UiThread.TestData());
                 var api = new IxsaZoAPI(server.BaseAddress);
-                var app = new IxsaZoApplication(null, api, "phone");
+                var app = new IxsaZoApplication(null, api, "phone", null);
                 await app.Start();
                 var ended = app.MemberSession;
                 // The device signing in again ends the app's session.
