@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
+using IxsaZo.Ads;
 using IxsaZo.Api;
 using IxsaZo.Logging;
 using IxsaZo.Network;
@@ -32,7 +33,8 @@ namespace IxsaZo
         private Task favoritesSaving = Task.CompletedTask;
         private bool renewingSession;
 
-        public IxsaZoApplication(IConfig config, IxsaZoAPI api, string deviceId, ITrackPlayerProvider trackPlayerProvider)
+        public IxsaZoApplication(IConfig config, IxsaZoAPI api, string deviceId, ITrackPlayerProvider trackPlayerProvider,
+            IAudioAdController audioAdController)
         {
             Config = config;
             Api = api;
@@ -40,6 +42,8 @@ namespace IxsaZo
             Instance = this;
             ScheduledEventMonitor = new ScheduledEventMonitor(this);
             AudioPlayer = new AudioPlayer(this, trackPlayerProvider);
+            if (audioAdController != null)
+                AdManager = new AdManager(this, audioAdController);
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
@@ -53,6 +57,8 @@ namespace IxsaZo
         public AudioPlayer AudioPlayer { get; }
 
         public ScheduledEventMonitor ScheduledEventMonitor { get; }
+
+        public AdManager AdManager { get; }
 
         public IxsaZoAPI.MemberSession MemberSession
         {

@@ -294,6 +294,11 @@ namespace IxsaZo.Api
             public AdPosition Position { get; set; }
             public TimeSpan? MinimumInterval { get; set; }
             public TimeSpan? MinimumAccountAge { get; set; }
+
+            /// <summary>
+            /// How long an ad of the block lasts.
+            /// </summary>
+            public TimeSpan? Duration { get; set; }
         }
     }
 }

@@ -54,6 +54,10 @@ namespace IxsaZo.Playback
         public void PlayChannel(IxsaZoAPI.Channel channel, ChannelListContext ctx = ChannelListContext.All,
             IxsaZoAPI.ChannelFilter filter = null)
         {
+            var tuneIn = new PlayChannelBundle { Channel = channel, Context = ctx, Filter = filter };
+            if (app.AdManager?.PlayPrerollBefore(tuneIn) == true)
+                return;
+
             logger.Info("Tuning in to {0} from {1}", channel.Name, ctx);
             CurrentChannel = channel;
             Start(new RadioPlaylistProvider(app, channel, monitorShows: true), PlayerMode.Radio);

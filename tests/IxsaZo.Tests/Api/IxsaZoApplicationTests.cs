@@ -19,7 +19,7 @@ namespace IxsaZo.Tests.Api
             UiThread.Run(async () =>
             {
                 using var server = Server.Start();
-                var app = new IxsaZoApplication(null, new IxsaZoAPI(server.BaseAddress), "jr-demo-device", null);
+                var app = new IxsaZoApplication(null, new IxsaZoAPI(server.BaseAddress), "5f2b9c1e7a3d4e60", null, null);
                 var uiThread = Environment.CurrentManagedThreadId;
                 var raised = new List<string>();
                 app.PropertyChanged += (sender, args) =>
@@ -60,7 +60,7 @@ namespace IxsaZo.Tests.Api
             UiThread.Run(async () =>
             {
                 using var server = Server.Start(dataPath: UiThread.TestData());
-                var app = new IxsaZoApplication(null, new IxsaZoAPI(server.BaseAddress), "known-device", null);
+                var app = new IxsaZoApplication(null, new IxsaZoAPI(server.BaseAddress), "known-device", null, null);
                 await app.Start();
                 var alpha = app.AllChannels.Single(channel => channel.Key == "alpha");
                 var raised = 0;
@@ -87,7 +87,7 @@ namespace IxsaZo.Tests.Api
             {
                 using var server = Server.Start(dataPath: UiThread.TestData());
                 var api = new IxsaZoAPI(server.BaseAddress);
-                var app = new IxsaZoApplication(null, api, "phone", null);
+                var app = new IxsaZoApplication(null, api, "phone", null, null);
                 await app.Start();
                 var ended = app.MemberSession;
                 // The device signing in again ends the app's session.

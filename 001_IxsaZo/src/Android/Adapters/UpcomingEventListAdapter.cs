@@ -217,7 +217,7 @@ namespace IxsaZo.Android.Adapters
                                                                    GetBannerWidth(subViews.ShowArtImageView));
                 // With no URI the recycled row keeps its previous banner image.
                 if (bannerUri != null)
-                    Picasso.With(context).Load(bannerUri.AbsoluteUri).Into(subViews.ShowArtImageView);
+                    Square.Picasso.Picasso.With(context).Load(bannerUri.AbsoluteUri).Into(subViews.ShowArtImageView);
             }
 
             // Bound last so the click handlers always see the item this view now shows.

@@ -114,9 +114,9 @@ namespace IxsaZo.Android.Fragments
 			// been removed.
 			var filterFavorites = app.ChannelIsFavorite(longClickedChannel);
 			((Application)Activity.Application).App.ToggleFavorite(longClickedChannel);
-			// Position from the long press is used as a child index, so a scrolled list may give
-			// no view and the toast is skipped.
-			var view = ChannelListView.GetChildAt(longCickedPosition);
+			// The long press gave an adapter position; a row scrolled out of sight has no view, and the
+			// toast is skipped.
+			var view = ChannelListView.FindViewHolderForAdapterPosition(longCickedPosition)?.ItemView;
 
 			if (view == null)
 				return false;
@@ -205,7 +205,7 @@ namespace IxsaZo.Android.Fragments
 			}
 		}
 
-		protected void PopulateList(List<Channel> channels, View header, bool indicateFavorites)
+		protected void PopulateList(List<Channel> channels, View header, bool indicateFavorites = false)
 		{
 			// The offset must be read before the adapter and layout manager are replaced in the
 			// posted block, because after that the old first visible item is gone.
