@@ -507,11 +507,11 @@ namespace IxsaZo.Android {
 			// aapt resource value: 0x7f060015
 			public const int last_thirty_seconds = 2131099669;
 			
-			// aapt resource value: 0x7f060027
-			public const int live_now_tune_in_label = 2131099687;
+			// aapt resource value: 0x7f060028
+			public const int live_now_tune_in_label = 2131099688;
 			
-			// aapt resource value: 0x7f06001d
-			public const int midroll_prompt = 2131099677;
+			// aapt resource value: 0x7f06001e
+			public const int midroll_prompt = 2131099678;
 			
 			// aapt resource value: 0x7f060009
 			public const int my_favorites = 2131099657;
@@ -522,8 +522,8 @@ namespace IxsaZo.Android {
 			// aapt resource value: 0x7f060002
 			public const int no_internet_connection = 2131099650;
 			
-			// aapt resource value: 0x7f06001c
-			public const int not_now = 2131099676;
+			// aapt resource value: 0x7f06001d
+			public const int not_now = 2131099677;
 			
 			// aapt resource value: 0x7f060006
 			public const int now_playing_ad = 2131099654;
@@ -540,44 +540,47 @@ namespace IxsaZo.Android {
 			// aapt resource value: 0x7f060004
 			public const int now_playing_playing = 2131099652;
 			
-			// aapt resource value: 0x7f060023
-			public const int ok = 2131099683;
+			// aapt resource value: 0x7f060024
+			public const int ok = 2131099684;
 			
 			// aapt resource value: 0x7f06001a
 			public const int premium_upsell_title = 2131099674;
 			
+			// aapt resource value: 0x7f06001c
+			public const int premiumfeature_default = 2131099676;
+			
 			// aapt resource value: 0x7f06001b
 			public const int premiumfeature_lead = 2131099675;
 			
-			// aapt resource value: 0x7f060020
-			public const int purchased_title = 2131099680;
+			// aapt resource value: 0x7f060021
+			public const int purchased_title = 2131099681;
 			
-			// aapt resource value: 0x7f060022
-			public const int purchased_tracks_alert = 2131099682;
-			
-			// aapt resource value: 0x7f060028
-			public const int remind_me = 2131099688;
+			// aapt resource value: 0x7f060023
+			public const int purchased_tracks_alert = 2131099683;
 			
 			// aapt resource value: 0x7f060029
-			public const int reminder_set = 2131099689;
+			public const int remind_me = 2131099689;
+			
+			// aapt resource value: 0x7f06002a
+			public const int reminder_set = 2131099690;
 			
 			// aapt resource value: 0x7f060011
 			public const int remove_channel_favorite = 2131099665;
 			
-			// aapt resource value: 0x7f060024
-			public const int retry = 2131099684;
+			// aapt resource value: 0x7f060025
+			public const int retry = 2131099685;
 			
 			// aapt resource value: 0x7f06000b
 			public const int styles = 2131099659;
 			
-			// aapt resource value: 0x7f060021
-			public const int time_unknown = 2131099681;
+			// aapt resource value: 0x7f060022
+			public const int time_unknown = 2131099682;
+			
+			// aapt resource value: 0x7f060027
+			public const int tune_in = 2131099687;
 			
 			// aapt resource value: 0x7f060026
-			public const int tune_in = 2131099686;
-			
-			// aapt resource value: 0x7f060025
-			public const int upcoming_shows_title = 2131099685;
+			public const int upcoming_shows_title = 2131099686;
 			
 			// aapt resource value: 0x7f060019
 			public const int upgrade = 2131099673;
@@ -585,11 +588,11 @@ namespace IxsaZo.Android {
 			// aapt resource value: 0x7f060014
 			public const int upgrade_now = 2131099668;
 			
-			// aapt resource value: 0x7f06001f
-			public const int upgrade_to_premium = 2131099679;
+			// aapt resource value: 0x7f060020
+			public const int upgrade_to_premium = 2131099680;
 			
-			// aapt resource value: 0x7f06001e
-			public const int watch_ad = 2131099678;
+			// aapt resource value: 0x7f06001f
+			public const int watch_ad = 2131099679;
 			
 			static String() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

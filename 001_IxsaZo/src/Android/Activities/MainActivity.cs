@@ -340,7 +340,16 @@ namespace IxsaZo.Android.Activities
 
         public bool SupportPathHandle(string path, Dictionary<string, string> parameters) => false;
 
-        public bool PremiumPathHandle(string path, Dictionary<string, string> parameters) => false;
+        /// <summary>
+        /// premium?feature=NAME opens the upsell screen on that feature; the banner's plain premium route names none.
+        /// </summary>
+        public bool PremiumPathHandle(string path, Dictionary<string, string> parameters)
+        {
+            var feature = parameters.GetValueOrDefault("feature") ?? GetString(Resource.String.premiumfeature_default);
+            StartActivity(new Intent(this, typeof(PremiumUpsellFeatureActivity))
+                .PutExtra(PremiumUpsellFeatureActivity.ExtraFeature, feature));
+            return true;
+        }
 
         public bool AccountPathHandle(string path, Dictionary<string, string> parameters) => false;
 
