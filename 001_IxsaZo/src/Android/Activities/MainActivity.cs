@@ -119,11 +119,10 @@ namespace IxsaZo.Android.Activities
             mediaSession.SetCallback(new MediaSessionCallback(new TransportControlHelper()));
             mediaSession.Active = true;
 
-            // A link that started the app picks the first screen.
+            // The navigator is the first screen; a link that started the app goes on from it.
+            ShowContent(new ChannelNavigatorFragment(), false);
             if (Intent.Data != null)
                 Route.FromLink(Intent.Data).Dispatch(this);
-            else
-                ShowContent(new ChannelNavigatorFragment(), false);
         }
 
         protected override void OnDestroy()
