@@ -317,6 +317,8 @@ namespace Android.Widget
 
         internal void ScrollToPosition(int position, int offset)
         {
+            // The rows stand for positions from the old first one: they go to the scrap to be bound anew.
+            ClearRows();
             firstPosition = position;
             firstTop = offset;
             RequestLayout();

@@ -368,7 +368,14 @@ namespace IxsaZo.Android.Activities
 
         public bool PlaylistsPathHandle(string path, Dictionary<string, string> parameters) => false;
 
-        public bool MyPathHandle(string path, Dictionary<string, string> parameters) => false;
+        public bool MyPathHandle(string path, Dictionary<string, string> parameters)
+        {
+            if (path != "my/purchased")
+                return false;
+
+            ShowContent(new PurchasedFragment(), true);
+            return true;
+        }
 
         public bool CuratorPathHandle(string path, Dictionary<string, string> parameters) => false;
 

@@ -16,7 +16,7 @@ namespace IxsaZo.Android.Fragments
         private readonly int retryButtonId;
         private View progressView;
         private Button retryButton;
-        private int cachedIndexOnPage;
+        private int cachedPosition;
 
         protected InfiniteListViewFragment(int layoutId, string key, int progressViewId, int retryButtonId)
             : base(layoutId, key)
@@ -57,9 +57,8 @@ namespace IxsaZo.Android.Fragments
             DataLoader.DataLoaded -= DataLoaderOnDataLoaded;
             if (ListView.Count > 0)
             {
-                var item = FirstVisibleItem;
-                CachedPage = DataLoader.GetPageOf(item);
-                cachedIndexOnPage = DataLoader.GetIndexOnPageOf(item);
+                CachedPage = DataLoader.GetPageOf(FirstVisibleItem);
+                cachedPosition = ListView.FirstVisiblePosition;
             }
             base.OnDestroyView();
         }
@@ -71,12 +70,12 @@ namespace IxsaZo.Android.Fragments
         protected abstract void UpdateList();
 
         /// <summary>
-        /// Puts the row the list was left on at the top again.
+        /// Puts the row the list was left on at the top again; the loader kept its pages, so the row is where it was.
         /// </summary>
         protected void RestoreScrollPosition()
         {
             if (CachedPage.HasValue)
-                ListView.SetSelection(cachedIndexOnPage);
+                ListView.SetSelection(cachedPosition);
         }
 
         private void ListViewOnScroll(object sender, AbsListView.ScrollEventArgs e)
