@@ -106,6 +106,8 @@ namespace IxsaZo.ViewModels
             var failed = false;
             try
             {
+                // A link that starts the app may open the list before the member's session is in.
+                await app.WaitForSettings();
                 var session = app.MemberSession;
                 var result = await IxsaZoAPI.DefaultRetryPolicy.ExecuteAsync(() => app.Api.GetPurchasedTracks(page,
                     session.Key, session.Member.ApiKey, app.ActiveNetworkType.ConnectionClassString()));
