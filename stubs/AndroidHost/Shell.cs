@@ -60,7 +60,7 @@ namespace AndroidHost
             {
                 case null:
                 case "screen": Device.WaitForIdle(); break;
-                case "tap": Device.Tap(Arg(1), Optional(2)); break;
+                case "tap": Device.Tap(Arg(1), Optional(2), Optional(3)); break;
                 case "longtap": Device.LongTap(Arg(1), Optional(2)); break;
                 case "menu": Device.SelectMenuItem(Arg(1)); break;
                 case "context": Device.SelectContextItem(Arg(1)); break;

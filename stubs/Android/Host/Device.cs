@@ -85,9 +85,13 @@ namespace Android.Host
         internal List<MediaSessionCompat> MediaSessions { get; } = new List<MediaSessionCompat>();
         internal (Menu Menu, Activity Activity)? ContextMenu { get; private set; }
         internal List<string> BrowserPages { get; } = new List<string>();
+        internal List<string> AppLinks { get; } = new List<string>();
 
         /// <summary>Pages the app opened in the browser, oldest first.</summary>
         public IReadOnlyList<string> BrowserHistory => Run(() => BrowserPages.ToList());
+
+        /// <summary>Links of the app's own scheme sent to its activities, oldest first.</summary>
+        public IReadOnlyList<string> AppLinkHistory => Run(() => AppLinks.ToList());
 
         /// <summary>Texts of all toasts shown so far, oldest first.</summary>
         public IReadOnlyList<string> ToastTexts => Run(() => Toasts.Select(t => t.Text).ToList());
@@ -368,7 +372,8 @@ namespace Android.Host
         void Touch(View root, MotionEventActions action, int screenX, int screenY) =>
             Run(() => root.DispatchTouchEvent(new MotionEvent(action, screenX - root.ViewRoot.X, screenY - root.ViewRoot.Y, screenX, screenY)));
 
-        (View Root, int X, int Y) Centre(string idName, int? n)
+        // At the view's centre, or fromLeft px from its left edge.
+        (View Root, int X, int Y) Centre(string idName, int? n, int? fromLeft = null)
         {
             return Run(() =>
             {
@@ -376,14 +381,17 @@ namespace Android.Host
                 if (view.Width == 0 || view.Height == 0)
                     throw new HostException($"#{idName} has no size on the screen");
                 var (x, y) = view.ScreenPosition();
-                return (RootOf(view), x + view.Width / 2, y + view.Height / 2);
+                return (RootOf(view), x + (fromLeft ?? view.Width / 2), y + view.Height / 2);
             });
         }
 
-        /// <summary>A touch (down, up) at the centre of the view, reaching whatever clickable view is there.</summary>
-        public void Tap(string idName, int? n = null)
+        /// <summary>
+        /// A touch (down, up) at the centre of the view, or fromLeft px from its left edge, reaching
+        /// whatever clickable view is there.
+        /// </summary>
+        public void Tap(string idName, int? n = null, int? fromLeft = null)
         {
-            var (root, x, y) = Centre(idName, n);
+            var (root, x, y) = Centre(idName, n, fromLeft);
             Touch(root, MotionEventActions.Down, x, y);
             Drain();
             Touch(root, MotionEventActions.Up, x, y);
@@ -665,6 +673,7 @@ namespace Android.Host
             var type = device.AppTypes().FirstOrDefault(t => t.GetCustomAttributes<IntentFilterAttribute>()
                     .Any(f => f.DataScheme == scheme && f.Actions.Contains(Intent.ActionView)))
                 ?? throw new ActivityNotFoundException("No Activity found to handle " + intent);
+            device.AppLinks.Add(intent.Data.ToString());
             var top = Top;
             if (top != null && top.GetType() == type && type.GetCustomAttribute<ActivityAttribute>()?.LaunchMode == Content.PM.LaunchMode.SingleTop)
                 Post(() => top.NewIntent(intent));

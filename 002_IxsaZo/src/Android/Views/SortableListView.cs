@@ -333,11 +333,14 @@ namespace IxsaZo.Android.Views
         }
 
         /// <summary>
-        /// Opens a double-height gap at the target row and hides or collapses the source row.
+        /// Opens a double-height gap where the item will land and hides or collapses the source row.
         /// </summary>
         private void DoExpansion() //sets height for drag
         {
             int childItemId = dragPos - FirstVisiblePosition;
+            // Dragged down, the item lands after the target row, so the gap opens on the row below it.
+            if (dragPos > srcDragPos)
+                childItemId++;
             int myPos = HeaderViewsCount;
             View dragView = GetChildAt(srcDragPos - FirstVisiblePosition);
             for (int childItemPos = 0;; childItemPos++)
