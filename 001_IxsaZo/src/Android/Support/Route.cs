@@ -47,7 +47,8 @@ namespace IxsaZo.Android.Support
         public string ToLink(System.Uri appBaseUri)
         {
             var query = string.Join("&", Parameters.Select(p => p.Key + "=" + System.Uri.EscapeDataString(p.Value)));
-            return appBaseUri + Path + (query.Length > 0 ? "?" + query : "");
+            // The base holds only the scheme; written out whole it would gain a third slash.
+            return appBaseUri.Scheme + "://" + Path + (query.Length > 0 ? "?" + query : "");
         }
 
         /// <summary>
