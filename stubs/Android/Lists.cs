@@ -317,6 +317,8 @@ namespace Android.Widget
 
         internal void ScrollToPosition(int position, int offset)
         {
+            // Rows are known by their place below the first position, so those on show go back for reuse.
+            ClearRows();
             firstPosition = position;
             firstTop = offset;
             RequestLayout();

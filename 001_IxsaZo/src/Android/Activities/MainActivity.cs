@@ -364,7 +364,11 @@ namespace IxsaZo.Android.Activities
 
         public bool ShowsPathHandle(string path, Dictionary<string, string> parameters) => false;
 
-        public bool CalendarPathHandle(string path, Dictionary<string, string> parameters) => false;
+        public bool CalendarPathHandle(string path, Dictionary<string, string> parameters)
+        {
+            ShowContent(new UpcomingEventsFragment(), true);
+            return true;
+        }
 
         public bool PlaylistsPathHandle(string path, Dictionary<string, string> parameters) => false;
 

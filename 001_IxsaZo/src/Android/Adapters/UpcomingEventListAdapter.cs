@@ -181,11 +181,11 @@ namespace IxsaZo.Android.Adapters
 
             if (subViews.ChannelNameTextView != null)
             {
-                // A show with no channels keeps whatever channel name a recycled row showed
-                // before.
+                // A show with no channels clears the channel name a recycled row showed before.
                 if (show.Channels == null || show.Channels.Count == 0)
                 {
                     logger.Warn("Show \"{0}\" (id {1}) has no channels", show.Name, show.Id);
+                    subViews.ChannelNameTextView.Text = null;
                 }
                 else
                 {

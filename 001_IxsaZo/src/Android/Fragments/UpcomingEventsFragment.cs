@@ -41,6 +41,8 @@ namespace IxsaZo.Android.Fragments
 		{
 			try
 			{
+				// A link that starts the app gets here before the member's session is in.
+				await app.WaitForSettings();
 				var session = app.MemberSession;
 				var events = await IxsaZoAPI.DefaultRetryPolicy.ExecuteAsync(() =>
 					app.Api.GetUpcomingEvents(session.Key, session.Member.ApiKey));
