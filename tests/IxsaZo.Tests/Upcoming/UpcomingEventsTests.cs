@@ -8,14 +8,12 @@ namespace IxsaZo.Tests.Upcoming
 {
     public class UpcomingEventsTests
     {
-        private const string OpenCalendar = "open com.jazzradio://calendar";
-
         [Fact]
         public void The_calendar_link_lists_the_shows_and_offers_the_live_ones_to_tune_in_to()
         {
             using var session = Start();
 
-            var screen = session.Run(OpenCalendar);
+            var screen = OpenCalendar(session);
 
             Assert.Contains("Toolbar #toolbar title=\"Upcoming Shows\"", screen);
             var live = Row(screen, "Bebop After Dark");
@@ -42,24 +40,23 @@ namespace IxsaZo.Tests.Upcoming
         {
             using var session = AppSession.Start(dataPath: DataPath(), link: "com.jazzradio://calendar");
 
-            var screen = session.Run("screen");
+            var screen = session.WaitFor("#show_title_textview \"The Vocal Hour\"");
 
             Assert.Contains("#show_title_textview \"Jazz Almanac\"", screen);
-            Assert.Contains("#show_title_textview \"The Vocal Hour\"", screen);
         }
 
         [Fact]
         public void A_reminder_flips_at_a_tap_and_the_reopened_list_shows_what_the_service_kept()
         {
             using var session = Start();
-            session.Run(OpenCalendar);
+            OpenCalendar(session);
 
             session.Run("scroll upcomingEventsListView 2");
             var set = Row(session.Run("tap reminder_icon_layout 0"), "The Vocal Hour");
-            var setReopened = Row(session.Run(OpenCalendar), "The Vocal Hour");
+            var setReopened = Row(OpenCalendar(session), "The Vocal Hour");
             session.Run("scroll upcomingEventsListView 2");
             var cleared = Row(session.Run("tap reminder_icon_layout 0"), "The Vocal Hour");
-            var clearedReopened = Row(session.Run(OpenCalendar), "The Vocal Hour");
+            var clearedReopened = Row(OpenCalendar(session), "The Vocal Hour");
 
             foreach (var row in new[] { set, setReopened })
             {
@@ -77,7 +74,7 @@ namespace IxsaZo.Tests.Upcoming
         public void Tune_in_on_a_live_show_plays_its_channel()
         {
             using var session = Start();
-            session.Run(OpenCalendar);
+            OpenCalendar(session);
 
             session.Run("tap tune_in_icon_layout 1");
             var screen = session.WaitFor("#now_playing_state \"Playing");
@@ -90,7 +87,7 @@ namespace IxsaZo.Tests.Upcoming
         public void A_show_with_no_channel_has_no_channel_name_even_in_a_reused_row_and_nothing_to_tune_in_to()
         {
             using var session = Start();
-            var screen = session.Run(OpenCalendar);
+            var screen = OpenCalendar(session);
 
             var tuned = session.Run("tap tune_in_icon_layout 0");
             session.Run("scroll upcomingEventsListView 2");
@@ -105,6 +102,15 @@ namespace IxsaZo.Tests.Upcoming
         }
 
         private static AppSession Start() => AppSession.Start(dataPath: DataPath());
+
+        /// <summary>
+        /// Opens the calendar link and waits for the shows to come in.
+        /// </summary>
+        private static string OpenCalendar(AppSession session)
+        {
+            session.Run("open com.jazzradio://calendar");
+            return session.WaitFor("#show_title_textview \"The Vocal Hour\"");
+        }
 
         /// <summary>
         /// Listed in this order: Jazz Almanac (no channel) and Bebop After Dark (channel Bebop), live all day, and The
