@@ -73,8 +73,8 @@ namespace StationService
     }
 
     /// <summary>
-    /// A show's repeating airing: from the Unix epoch plus Offset, every Every, for Lasts. The id
-    /// stays the same from one airing to the next.
+    /// A show's repeating airing: from the Unix epoch (or the service's start, when FromServiceStart)
+    /// plus Offset, every Every, for Lasts. The id stays the same from one airing to the next.
     /// </summary>
     internal class EventData
     {
@@ -83,13 +83,14 @@ namespace StationService
         public TimeSpan Lasts { get; set; }
         public TimeSpan Offset { get; set; }
         public string Periodicity { get; set; }
+        public bool FromServiceStart { get; set; }
 
         /// <summary>
         /// The airing going on at now, or else the next one.
         /// </summary>
-        public (DateTimeOffset Start, DateTimeOffset End) AiringAt(DateTimeOffset now)
+        public (DateTimeOffset Start, DateTimeOffset End) AiringAt(DateTimeOffset now, DateTimeOffset serviceStart)
         {
-            var first = DateTimeOffset.UnixEpoch + Offset;
+            var first = (FromServiceStart ? serviceStart : DateTimeOffset.UnixEpoch) + Offset;
             var start = first.AddTicks((now - first).Ticks / Every.Ticks * Every.Ticks);
             if (now >= start + Lasts)
                 start += Every;

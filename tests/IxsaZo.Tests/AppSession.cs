@@ -26,11 +26,14 @@ namespace IxsaZo.Tests
         public Shell Shell { get; }
 
         /// <summary>
-        /// The host's device is the service's demo member unless another device id is given.
+        /// The host's device is the service's demo member unless another device id is given; beforeLaunch readies the
+        /// service before the app first asks it anything.
         /// </summary>
-        public static AppSession Start(string deviceId = null, string dataPath = null, string link = null)
+        public static AppSession Start(string deviceId = null, string dataPath = null, string link = null,
+            Action<Server> beforeLaunch = null)
         {
             var service = Server.Start(0, dataPath);
+            beforeLaunch?.Invoke(service);
             Environment.SetEnvironmentVariable("IXSAZO_API_BASE_URL", service.BaseAddress.AbsoluteUri);
             var shell = Shell.Launch(typeof(IxsaZo.Android.Application).Assembly.Location, deviceId, link);
             return new AppSession(service, shell);

@@ -34,7 +34,7 @@ namespace IxsaZo.Ads
         public bool AnyAudioAdPlaying => AudioAdController.AudioAdPlaying;
 
         /// <summary>
-        /// The screen that shows the ads while it is in front, else null.
+        /// The screen that shows the ads while it exists, else null.
         /// </summary>
         public IInterstitialAdController InterstitialAdController { get; set; }
 

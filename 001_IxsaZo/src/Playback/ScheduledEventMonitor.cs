@@ -15,9 +15,10 @@ namespace IxsaZo.Playback
     public class ScheduledEventMonitor
     {
         /// <summary>
-        /// How long before a show starts its tracks are asked for.
+        /// How long before a show starts its tracks are asked for: briefly, as asking cancels a routine request still on
+        /// its way.
         /// </summary>
-        private static readonly TimeSpan InformationLead = TimeSpan.FromSeconds(20);
+        private static readonly TimeSpan InformationLead = TimeSpan.FromSeconds(5);
 
         private readonly Logger logger = LogManager.GetLogger("ScheduledEventMonitor");
         private readonly IxsaZoApplication app;

@@ -13,6 +13,7 @@ namespace Com.Dalvabex.Mobileads
     {
         static readonly List<DalvaBexAd> ads = new List<DalvaBexAd>();
 
+        readonly Looper looper = Looper.MainLooper;
         readonly Handler handler = new Handler(Looper.MainLooper);
         readonly Stopwatch played = new Stopwatch();
 
@@ -21,13 +22,13 @@ namespace Com.Dalvabex.Mobileads
             AdUnitId = adUnitId;
         }
 
-        /// <summary>The ads loaded or playing now, for the host to show.</summary>
+        /// <summary>The running app's ads loaded or playing now, for the host to show.</summary>
         public static IReadOnlyList<DalvaBexAd> Active
         {
             get
             {
                 lock (ads)
-                    return ads.ToList();
+                    return ads.Where(ad => ad.looper == Looper.MainLooper).ToList();
             }
         }
 

@@ -49,6 +49,7 @@ namespace IxsaZo.Android.Activities
         private bool playerExpanded;
         private DalvaBexAd cachedAudioAd;
         private DalvaBexAd cachedVideoAd;
+        private MidrollDialog midrollDialog;
 
         public DialogLauncher DialogLauncherInstance { get; } = new DialogLauncher();
 
@@ -112,6 +113,8 @@ namespace IxsaZo.Android.Activities
             artworkOrderer.ArtDownloadFinished += ArtworkOrdererOnArtDownloadFinished;
             app.AudioPlayer.PropertyChanged += AudioPlayerOnPropertyChanged;
             app.AdManager.AudioAdController.PropertyChanged += AudioAdControllerOnPropertyChanged;
+            // Kept while paused too: a link, and so a tune-in, reaches this single-top activity between pause and resume.
+            app.AdManager.InterstitialAdController = this;
             UpdateNowPlaying();
 
             // The device's transport controls (headset, lock screen, car) reach the player through the session.
@@ -130,6 +133,7 @@ namespace IxsaZo.Android.Activities
         {
             app.AudioPlayer.PropertyChanged -= AudioPlayerOnPropertyChanged;
             app.AdManager.AudioAdController.PropertyChanged -= AudioAdControllerOnPropertyChanged;
+            app.AdManager.InterstitialAdController = null;
             mediaSession.Release();
             base.OnDestroy();
         }
@@ -137,6 +141,8 @@ namespace IxsaZo.Android.Activities
         protected override void OnNewIntent(Intent intent)
         {
             base.OnNewIntent(intent);
+            // The activity's intent is the link it last took.
+            Intent = intent;
             if (intent.Data != null)
                 Route.FromLink(intent.Data).Dispatch(this);
         }
@@ -145,13 +151,11 @@ namespace IxsaZo.Android.Activities
         {
             base.OnResume();
             app.ApplicationActive = true;
-            app.AdManager.InterstitialAdController = this;
         }
 
         protected override void OnPause()
         {
             app.ApplicationActive = false;
-            app.AdManager.InterstitialAdController = null;
             base.OnPause();
         }
 
@@ -253,7 +257,10 @@ namespace IxsaZo.Android.Activities
         /// </summary>
         public async void VideoMidrollImminent(AdManager manager)
         {
-            var dialog = MidrollDialog.Spawn(this);
+            // Track changes go on while the prompt waits; one prompt is enough.
+            if (midrollDialog != null)
+                return;
+            var dialog = midrollDialog = MidrollDialog.Spawn(this);
             try
             {
                 switch (await dialog.WaitForUserChoice())
@@ -273,6 +280,7 @@ namespace IxsaZo.Android.Activities
             finally
             {
                 dialog.Dispose();
+                midrollDialog = null;
             }
         }
 

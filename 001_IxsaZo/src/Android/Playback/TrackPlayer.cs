@@ -45,7 +45,9 @@ namespace IxsaZo.Android.Playback
             private set
             {
                 currentTrack = value;
-                audioPlayer.Track = value;
+                // A track is told to the owner once it is heard (see Start).
+                if (value == null)
+                    audioPlayer.Track = null;
                 PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(CurrentTrack)));
             }
         }
@@ -202,6 +204,8 @@ namespace IxsaZo.Android.Playback
             playWhenPrepared = false;
             mediaPlayer.Start();
             audioPlayer.State = PlayerState.Playing;
+            // After the state: the ad rules count a track change only while the radio plays.
+            audioPlayer.Track = CurrentTrack;
             UpdatePosition();
         }
 
