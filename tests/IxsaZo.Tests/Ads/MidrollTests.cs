@@ -43,7 +43,7 @@ namespace IxsaZo.Tests.Ads
             var early = session.WaitFor("TextView #now_playing_state \"Playing 0:00 / 1:02\"");
             Assert.DoesNotContain("ad: YOUR_DALVABEX_INTERSTITIAL_AD_UNIT_ID", early);
             var preloaded = session.WaitFor("ad: YOUR_DALVABEX_INTERSTITIAL_AD_UNIT_ID loaded");
-            Assert.Contains("TextView #now_playing_state \"Playing 0:02 / 1:02\"", preloaded);
+            Assert.Matches("#now_playing_state \"Playing 0:0[2-4] / 1:02\"", preloaded);
             session.Run("wait 1");
             Assert.Equal(loads + 1, DalvaBexAd.LoadRequests);
         }

@@ -9,7 +9,7 @@ namespace IxsaZo.Tests.Playback
     public class RadioPlaybackTests
     {
         /// <summary>
-        /// Short tracks, routines of two, no ads, and a show live on Beta from twelve seconds after the service's start.
+        /// Short tracks, routines of two, no ads, and a show live on Beta from fourteen seconds after the service's start.
         /// </summary>
         internal static string Data([CallerFilePath] string here = null) =>
             Path.Combine(Path.GetDirectoryName(here), "station-playback.json");
