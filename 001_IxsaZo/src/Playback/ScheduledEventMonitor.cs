@@ -119,10 +119,12 @@ namespace IxsaZo.Playback
         private IEnumerable<IxsaZoAPI.Event> Schedule(IxsaZoAPI.Channel channel) =>
             channel != null && schedules.TryGetValue(channel.Id, out var events) ? events : Enumerable.Empty<IxsaZoAPI.Event>();
 
-        private static Task DelayUntil(DateTimeOffset time, CancellationToken token)
+        private static async Task DelayUntil(DateTimeOffset time, CancellationToken token)
         {
-            var wait = time - DateTimeOffset.Now;
-            return wait > TimeSpan.Zero ? Task.Delay(wait, token) : Task.CompletedTask;
+            // A timer may end a little before the time on the clock the schedule is read by, so a show would not yet be
+            // in progress when it is said to go live.
+            for (var wait = time - DateTimeOffset.Now; wait > TimeSpan.Zero; wait = time - DateTimeOffset.Now)
+                await Task.Delay(wait, token);
         }
     }
 }

@@ -56,11 +56,19 @@ namespace Square.Picasso
         static readonly HttpClient http = new HttpClient();
         static readonly ConditionalWeakTable<ImageView, object> requests = new ConditionalWeakTable<ImageView, object>();
 
+        // Blocks on the network itself, as Picasso's Get does, not on another pool thread that must finish the request.
         public static Bitmap Fetch(string url)
         {
-            var bytes = http.GetByteArrayAsync(url).GetAwaiter().GetResult();
-            return BitmapFactory.DecodeByteArray(bytes, 0, bytes.Length) ?? throw new IOException("Failed to decode stream.");
+            using var response = http.Send(new HttpRequestMessage(HttpMethod.Get, url)).EnsureSuccessStatusCode();
+            var bytes = new MemoryStream();
+            response.Content.ReadAsStream().CopyTo(bytes);
+            return Decode(bytes.ToArray());
         }
+
+        static async Task<Bitmap> FetchAsync(string url) => Decode(await http.GetByteArrayAsync(url));
+
+        static Bitmap Decode(byte[] bytes) =>
+            BitmapFactory.DecodeByteArray(bytes, 0, bytes.Length) ?? throw new IOException("Failed to decode stream.");
 
         public static void Into(ImageView target, string url)
         {
@@ -74,11 +82,12 @@ namespace Square.Picasso
             var looper = Looper.MainLooper;
             var handler = new Handler(looper);
             looper.BeginBackgroundWork();
-            Task.Run(() =>
+            // Picasso loads on threads of its own: waiting here must not hold one of the app's pool threads.
+            Task.Run(async () =>
             {
                 try
                 {
-                    var bitmap = Fetch(url);
+                    var bitmap = await FetchAsync(url);
                     handler.Post(() =>
                     {
                         if (requests.TryGetValue(target, out var current) && current == token)

@@ -20,8 +20,8 @@ namespace IxsaZo.Tests.Ads
             Assert.DoesNotContain("#watch_ad_button", ad);
             Assert.Contains("ad: YOUR_DALVABEX_INTERSTITIAL_AD_UNIT_ID playing", ad);
             Assert.Contains("TextView #now_playing_state \"Paused\"", ad);
-            var resumed = session.WaitFor("#now_playing_state \"Playing");
-            Assert.Contains("TextView #now_playing_track \"A - Three\"", resumed);
+            // The ad over, the radio goes on with the track it paused.
+            var resumed = session.WaitFor("/audio/3.wav Started");
             Assert.DoesNotContain("ad: YOUR_DALVABEX_INTERSTITIAL_AD_UNIT_ID playing", resumed);
             // Within the interval after the ad.
             Assert.DoesNotContain("#watch_ad_button", session.WaitFor("TextView #now_playing_track \"A - Four\""));
@@ -40,10 +40,11 @@ namespace IxsaZo.Tests.Ads
             session.Run("tap myFavoritesListView 2");
             var loads = DalvaBexAd.LoadRequests;
 
-            var early = session.WaitFor("TextView #now_playing_state \"Playing 0:00 / 1:02\"");
+            var early = session.WaitFor(" / 1:05\"");
+            Assert.Matches("#now_playing_state \"Playing 0:0[0-3] / 1:05\"", early);
             Assert.DoesNotContain("ad: YOUR_DALVABEX_INTERSTITIAL_AD_UNIT_ID", early);
             var preloaded = session.WaitFor("ad: YOUR_DALVABEX_INTERSTITIAL_AD_UNIT_ID loaded");
-            Assert.Matches("#now_playing_state \"Playing 0:0[2-4] / 1:02\"", preloaded);
+            Assert.Matches("#now_playing_state \"Playing 0:(0[5-9]|1[0-9]) / 1:05\"", preloaded);
             session.Run("wait 1");
             Assert.Equal(loads + 1, DalvaBexAd.LoadRequests);
         }

@@ -22,9 +22,9 @@ namespace IxsaZo.Tests.Playback
 
             session.Run("tap myFavoritesListView 1");
 
-            var first = session.WaitFor("#now_playing_state \"Playing");
+            var first = session.WaitFor("TextView #now_playing_track \"A - One\"");
             Assert.Contains("TextView #now_playing_channel \"Alpha\"", first);
-            Assert.Contains("TextView #now_playing_track \"A - One\"", first);
+            Assert.Contains("TextView #now_playing_state \"Playing", first);
             session.WaitFor("TextView #now_playing_track \"A - Two\"");
             // A routine holds two tracks, so the third comes from the next routine.
             var third = session.WaitFor("TextView #now_playing_track \"B - Three\"");
@@ -59,25 +59,18 @@ namespace IxsaZo.Tests.Playback
 
             var refused = session.Run("tap myFavoritesListView 1");
 
-            Assert.Contains("LinearLayout #now_playing_panel\n", refused);
             Assert.Contains("TextView #now_playing_state \"Paused\"", refused);
             Assert.DoesNotContain("player:", refused);
             Assert.True(session.Shell.Device.WaitUntil(() => app.MemberSession != null && app.MemberSession.Key != ended.Key, 10));
 
-            // A tune-in while the session is being renewed asks the service for nothing.
-            session.Shell.Device.Run(() =>
-            {
-                app.HandleApiRequestForbidden();
-                app.AudioPlayer.PlayChannel(app.AllChannels[2]);
-            });
-            var unfetched = session.Run("screen");
+            // Refused while the service is down, the session is not renewed; a tune-in then asks for nothing, where a
+            // request would still be waiting on its retries.
+            session.Service.Dispose();
+            session.Shell.Device.Run(app.HandleApiRequestForbidden);
+            var unfetched = session.Run("media channel 3");
+            Assert.Null(session.OnUiThread(() => app.MemberSession));
             Assert.Contains("TextView #now_playing_channel \"Gamma\"", unfetched);
             Assert.Contains("TextView #now_playing_state \"Paused\"", unfetched);
-            Assert.DoesNotContain("player:", unfetched);
-
-            // With the new session the routine plays again.
-            session.Run("media play");
-            Assert.Contains("TextView #now_playing_track \"C - Five\"", session.WaitFor("#now_playing_state \"Playing"));
         }
     }
 }

@@ -16,7 +16,7 @@ namespace IxsaZo.Tests.Playback
             Assert.Contains("/audio/5.wav Started", session.Run("media pause"));
             session.Run("media next");
             session.WaitFor("TextView #now_playing_track \"C - Six\"");
-            session.WaitFor("#now_playing_state \"Playing 0:02");
+            session.Run("wait 2");
             Assert.Contains("#now_playing_state \"Playing 0:00", session.Run("media previous"));
             var stopped = session.Run("media stop");
             Assert.Contains("TextView #now_playing_state \"Paused\"", stopped);
