@@ -218,9 +218,6 @@ namespace Android.Widget
         int contentHeight;
         (int, int, int) lastScroll = (-1, -1, -1);
         EventHandler<ScrollEventArgs> scroll;
-        float downY;
-        float lastY;
-        bool dragging;
 
         protected AbsListView(Context context) : this(context, null)
         {
@@ -436,39 +433,6 @@ namespace Android.Widget
                 lastScroll = state;
                 scroll?.Invoke(this, new ScrollEventArgs(this, firstPosition, rows.Count, count));
             }
-        }
-
-        // Moves past the touch slop take the gesture from the rows and scroll the list.
-        public override bool OnInterceptTouchEvent(MotionEvent ev)
-        {
-            switch (ev.Action)
-            {
-                case MotionEventActions.Down:
-                    downY = lastY = ev.GetY();
-                    dragging = false;
-                    break;
-                case MotionEventActions.Move:
-                    if (System.Math.Abs(ev.GetY() - downY) > ViewConfiguration.Get(Context).ScaledTouchSlop)
-                        dragging = true;
-                    break;
-            }
-            return dragging;
-        }
-
-        public override bool OnTouchEvent(MotionEvent e)
-        {
-            switch (e.Action)
-            {
-                case MotionEventActions.Down:
-                    lastY = e.GetY();
-                    break;
-                case MotionEventActions.Move:
-                    firstTop += (int)(e.GetY() - lastY);
-                    lastY = e.GetY();
-                    LayoutChildren();
-                    break;
-            }
-            return Enabled;
         }
     }
 

@@ -23,9 +23,6 @@ namespace Android.Support.V7.Widget
         int contentWidth;
         int contentHeight;
         (int, int) lastRange = (-1, -1);
-        float downY;
-        float lastY;
-        bool dragging;
 
         public RecyclerView(Context context) : this(context, null)
         {
@@ -360,16 +357,6 @@ namespace Android.Support.V7.Widget
 
         internal View ViewForPosition(int position) => FindViewHolderForAdapterPosition(position)?.ItemView;
 
-        // The scroll a user or the host makes: laid out at once, then the listeners hear of it.
-        internal void ScrollBy(int dy)
-        {
-            if (layoutManager == null)
-                return;
-            layoutManager.FirstTop -= dy;
-            LayoutItems();
-            DispatchScrolled(0, dy);
-        }
-
         internal void ScrollToTop(int position)
         {
             if (layoutManager == null)
@@ -382,35 +369,6 @@ namespace Android.Support.V7.Widget
             layoutManager.FirstTop = 0;
             LayoutItems();
             DispatchScrolled(0, dy);
-        }
-
-        public override bool OnInterceptTouchEvent(MotionEvent ev)
-        {
-            switch (ev.Action)
-            {
-                case MotionEventActions.Down:
-                    downY = lastY = ev.GetY();
-                    dragging = false;
-                    break;
-                case MotionEventActions.Move:
-                    if (System.Math.Abs(ev.GetY() - downY) > ViewConfiguration.Get(Context).ScaledTouchSlop)
-                        dragging = true;
-                    break;
-            }
-            return dragging;
-        }
-
-        public override bool OnTouchEvent(MotionEvent e)
-        {
-            if (e.Action == MotionEventActions.Down)
-                lastY = e.GetY();
-            else if (e.Action == MotionEventActions.Move)
-            {
-                ScrollBy((int)(lastY - e.GetY()));
-                lastY = e.GetY();
-            }
-            base.OnTouchEvent(e);
-            return true;
         }
     }
 
