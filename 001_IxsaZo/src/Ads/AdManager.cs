@@ -9,7 +9,7 @@ namespace IxsaZo.Ads
     /// Runs the ads the video ad rules ask for: a preroll before a tune-in, and the midroll prompt, both shown by the
     /// screen in front.
     /// </summary>
-    public class AdManager : IDisposable
+    public class AdManager
     {
         private readonly Logger logger = LogManager.GetLogger("AdManager");
         private readonly IxsaZoApplication app;
@@ -57,11 +57,6 @@ namespace IxsaZo.Ads
             AudioAdController.ChangeChannelAfterAd(tuneIn);
             InterstitialAdController.PlayAudioAd(this, true);
             return true;
-        }
-
-        public void Dispose()
-        {
-            VideoAdManager.Dispose();
         }
 
         private void AudioAdControllerOnPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs args)
