@@ -381,7 +381,15 @@ namespace Android.Host
                 if (view.Width == 0 || view.Height == 0)
                     throw new HostException($"#{idName} has no size on the screen");
                 var (x, y) = view.ScreenPosition();
-                return (RootOf(view), x + (fromLeft ?? view.Width / 2), y + view.Height / 2);
+                (x, y) = (x + (fromLeft ?? view.Width / 2), y + view.Height / 2);
+                // The touch must fall inside every view that holds it (a list shows only its own area).
+                for (View v = view; v != null; v = v.Parent as View)
+                {
+                    var (left, top) = v.ScreenPosition();
+                    if (x < left || x >= left + v.Width || y < top || y >= top + v.Height)
+                        throw new HostException($"#{idName}{(n == null ? "" : " " + n)} is not on the screen");
+                }
+                return (RootOf(view), x, y);
             });
         }
 
