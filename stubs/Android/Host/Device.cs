@@ -2,7 +2,7 @@
 using System;
 using System.Collections.Generic;
 using Stopwatch = System.Diagnostics.Stopwatch;
-using DiagnosticListener = System.Diagnostics.DiagnosticListener;
+using System.Diagnostics.Tracing;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
@@ -49,7 +49,7 @@ namespace Android.Host
         internal static readonly HttpClient Http = new HttpClient();
         static int httpInFlight;
         static readonly object trackerGate = new object();
-        static bool trackerInstalled;
+        static HttpTracker tracker;
 
         readonly Looper looper;
         int toastsShown;
@@ -229,7 +229,7 @@ namespace Android.Host
         {
             var watch = Stopwatch.StartNew();
             bool idle;
-            while (!(idle = looper.IsIdle(SettleMillis) && Volatile.Read(ref httpInFlight) == 0) && watch.Elapsed.TotalSeconds < maxSeconds)
+            while (!(idle = looper.IsIdle(SettleMillis) && Volatile.Read(ref httpInFlight) <= 0) && watch.Elapsed.TotalSeconds < maxSeconds)
                 Thread.Sleep(10);
             ThrowCrash();
             return idle;
@@ -277,36 +277,31 @@ namespace Android.Host
         {
             lock (trackerGate)
             {
-                if (trackerInstalled)
-                    return;
-                trackerInstalled = true;
-                DiagnosticListener.AllListeners.Subscribe(new HttpTracker());
+                tracker ??= new HttpTracker();
             }
         }
 
-        // Counts the app's HTTP requests in flight, so idle waits for their answers.
-        sealed class HttpTracker : IObserver<DiagnosticListener>, IObserver<KeyValuePair<string, object>>
+        // Counts the app's HTTP requests in flight, so idle waits for their answers. The runtime's
+        // HTTP events end a request only once its answer's content is read, not at its headers.
+        sealed class HttpTracker : EventListener
         {
-            public void OnNext(DiagnosticListener listener)
+            protected override void OnEventSourceCreated(EventSource source)
             {
-                if (listener.Name == "HttpHandlerDiagnosticListener")
-                    listener.Subscribe(this, (Predicate<string>)(name => name.StartsWith("System.Net.Http.HttpRequestOut")));
+                if (source.Name == "System.Net.Http")
+                    EnableEvents(source, EventLevel.Informational);
             }
 
-            public void OnNext(KeyValuePair<string, object> e)
+            protected override void OnEventWritten(EventWrittenEventArgs e)
             {
-                if (e.Key == "System.Net.Http.HttpRequestOut.Start")
+                if (e.EventName == "RequestStart")
                     Interlocked.Increment(ref httpInFlight);
-                else if (e.Key == "System.Net.Http.HttpRequestOut.Stop")
+                else if (e.EventName == "RequestStop")
                 {
                     Looper.Main?.BeginBackgroundWork();
                     Looper.Main?.EndBackgroundWork();
                     Interlocked.Decrement(ref httpInFlight);
                 }
             }
-
-            public void OnCompleted() { }
-            public void OnError(Exception error) { }
         }
 
         // ---- what the user does
