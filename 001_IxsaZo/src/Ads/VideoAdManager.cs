@@ -345,6 +345,7 @@ namespace IxsaZo.Ads
             if (app == null)
                 return;
             app.PropertyChanged -= AppOnPropertyChanged;
+            audioPlayer.PropertyChanged -= AudioPlayerOnPropertyChanged;
         }
 
         TimeSpan AccountAge => DateTimeOffset.Now - (member?.SignupDate ?? DateTimeOffset.MinValue);

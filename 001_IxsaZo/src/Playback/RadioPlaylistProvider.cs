@@ -138,10 +138,11 @@ namespace IxsaZo.Playback
 
 					try
 					{
-						// Recursing after the download reuses the cached branch above. A show with
-						// no matching download keeps eventIdForShowTracks unequal, which would
-						// recurse again.
-						return await GetTracks();
+						// Recursing after the download reuses the cached branch above; a download
+						// that brought nothing for this event falls back to the radio routine.
+						if (eventIdForShowTracks != liveEventId)
+							return await GetRadioRoutineTracks();
+						return await GetTracks(targetEventId);
 					}
 					catch (StackOverflowException stackEx)
 					{

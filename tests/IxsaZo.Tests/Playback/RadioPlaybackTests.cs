@@ -45,6 +45,16 @@ namespace IxsaZo.Tests.Playback
             var show = session.WaitFor("TextView #now_playing_track \"S - Show Opener\"");
             Assert.Contains("TextView #now_playing_channel \"Beta\"", show);
             Assert.Contains("/audio/7.wav", show);
+
+            // Tuned in again while the show is live and the member has no session: no show tracks can be had, and
+            // the tune-in ends with nothing to play instead of asking for them again and again.
+            var app = IxsaZoApplication.Instance;
+            session.Service.Dispose();
+            session.Shell.Device.Run(app.HandleApiRequestForbidden);
+            var unfetched = session.Run("media channel 2");
+            Assert.Null(session.OnUiThread(() => app.MemberSession));
+            Assert.Contains("TextView #now_playing_channel \"Beta\"", unfetched);
+            Assert.Contains("TextView #now_playing_state \"Paused\"", unfetched);
         }
 
         [Fact]

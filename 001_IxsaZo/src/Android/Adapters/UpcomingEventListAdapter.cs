@@ -215,9 +215,8 @@ namespace IxsaZo.Android.Adapters
                 var bannerUri =
                     IxsaZoAPI.GetProportionallyScaledImageUri(ue.PreferredBannerImageUrlTemplate,
                                                                    GetBannerWidth(subViews.ShowArtImageView));
-                // With no URI the recycled row keeps its previous banner image.
-                if (bannerUri != null)
-                    Square.Picasso.Picasso.With(context).Load(bannerUri.AbsoluteUri).Into(subViews.ShowArtImageView);
+                // With no URI Picasso clears the recycled row's banner and drops its pending load.
+                Square.Picasso.Picasso.With(context).Load(bannerUri?.AbsoluteUri).Into(subViews.ShowArtImageView);
             }
 
             // Bound last so the click handlers always see the item this view now shows.
@@ -227,7 +226,7 @@ namespace IxsaZo.Android.Adapters
         }
 
         /// <summary>
-        /// Converts the layout width from dp to pixels and caches it for all rows, e.g. 320 dp at
+        /// Reads the layout width, already in pixels, and caches it for all rows, e.g. 320 dp at
         /// density 2.0 gives 640 px. A width of 0 is never cached and is recomputed each call; a
         /// MATCH_PARENT or WRAP_CONTENT width is negative and yields a negative result.
         /// </summary>
@@ -237,8 +236,7 @@ namespace IxsaZo.Android.Adapters
                 return bannerWidth;
 
             ViewGroup.LayoutParams lp = imageView.LayoutParameters;
-            float logicalDensity = context.Resources.DisplayMetrics.Density;
-            bannerWidth = (int)(lp.Width * logicalDensity);
+            bannerWidth = lp.Width;
 
             return bannerWidth;
         }

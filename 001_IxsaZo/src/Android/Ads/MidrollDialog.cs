@@ -91,7 +91,8 @@ namespace IxsaZo.Android.Ads
 			dialog.DismissEvent += (s, args) => {
 				if (madeChoice)
 					return;
-				choiceTaskCs.SetCanceled();
+				// Dispose may have cancelled and dropped the task before this posted callback.
+				choiceTaskCs?.SetCanceled();
 			};
 
 			dialog.Show();

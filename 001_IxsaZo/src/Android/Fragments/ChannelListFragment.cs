@@ -254,11 +254,10 @@ namespace IxsaZo.Android.Fragments
 						return;
 					}
 
-					// Columns come from whole pixels per maximum image size, so a view narrower
-					// than channelImageMaxSize gives zero columns and the division on the next
-					// line fails. Example: width 1080, max size 300 gives 3 columns and a 360 px
-					// cell.
-					var columns = ChannelListView.MeasuredWidth / channelImageMaxSize;
+					// Columns come from whole pixels per maximum image size, at least one for a view
+					// narrower than channelImageMaxSize. Example: width 1080, max size 300 gives 3
+					// columns and a 360 px cell.
+					var columns = Math.Max(1, ChannelListView.MeasuredWidth / channelImageMaxSize);
 					var maxSize = (ChannelListView.MeasuredWidth / columns) / 1.0;
 					// Each side of a cell keeps 8% as margin: 360 * .08 = 28.8, leaving 360 - 57.6
 					// = 302.4 for the image before the row spacing share is taken off.
@@ -271,7 +270,7 @@ namespace IxsaZo.Android.Fragments
 					var adjacentSpacing = rowSpacing / columns;
 					imageSize -= adjacentSpacing;
 
-					imageSize = Math.Min(imageSize, channelImageMinimumMargins);
+					imageSize = Math.Min(imageSize, channelImageMaxSize);
 
 					// Whatever width the images leave is split into one margin per side of each
 					// column plus two outer margins, and used as both the list padding and the

@@ -194,7 +194,7 @@ namespace IxsaZo.Android.Fragments
 				SetMode(mode, true);
 
 				// check if our cached values are even set; bail if not, how we set them is irrelevant
-				if (cachedStyleListIndex * cachedStyleListTop == 0)
+				if (cachedStyleListIndex == 0 && cachedStyleListTop == 0)
 				{
 					return;
 				}
