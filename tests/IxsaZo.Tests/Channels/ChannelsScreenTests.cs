@@ -1,4 +1,6 @@
+using System.IO;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Android.Host;
@@ -59,6 +61,23 @@ namespace IxsaZo.Tests.Channels
             Assert.Contains("AdvancedRecyclerView #myFavoritesListView\n", done);
             Assert.Contains("SortableListView #manageFavoritesListView [gone]", done);
             Assert.Equal(new[] { "Bebop", "Cool Jazz" }, ShownChannels(done));
+        }
+
+        [Fact]
+        public async Task A_favourite_dragged_onto_the_top_row_of_a_scrolled_list_lands_by_that_row_and_not_first()
+        {
+            var data = Path.Combine(Path.GetDirectoryName(ThisFile()), "station-favorites.json");
+            using var session = AppSession.Start(dataPath: data);
+            session.WaitFor("\"Channel 1\"");
+            session.Run("menu edit_favorites");
+            session.Run("scroll manageFavoritesListView 4");
+
+            // Held in the top zone, the finger scrolls the list back on the way: the row lands under Channel 2, not first.
+            var dropped = session.Run("drag manageFavoritesListView 6 4");
+
+            var expected = new[] { "Channel 1", "Channel 2", "Channel 7", "Channel 3", "Channel 4" };
+            Assert.Equal(expected, ShownChannels(dropped).Take(5));
+            Assert.Equal(expected, (await ServiceFavorites()).Take(5));
         }
 
         [Fact]
@@ -157,6 +176,8 @@ namespace IxsaZo.Tests.Channels
         }
 
         // The channel names on the screen, top to bottom; lists out of sight show no rows.
+        private static string ThisFile([CallerFilePath] string path = null) => path;
+
         private static string[] ShownChannels(string screen) =>
             Regex.Matches(screen, "#channelNameTextView \"([^\"]*)\"").Select(m => m.Groups[1].Value).ToArray();
 

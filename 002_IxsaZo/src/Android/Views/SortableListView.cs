@@ -258,12 +258,13 @@ namespace IxsaZo.Android.Views
 
         /// <summary>
         /// Hit test over the visible children, last first; returns an adapter position, or -1 when
-        /// nothing is hit.
+        /// nothing is hit. Above the top edge it is the row before the one half a row lower.
         /// </summary>
         private int MyPointToPosition(int x, int y)
         {
-            if (y < 0 && MyPointToPosition(x, y + itemHeightNormal/2) > 0)
-                return -1;
+            int lower;
+            if (y < 0 && itemHeightHalf > 0 && (lower = MyPointToPosition(x, y + itemHeightHalf)) > 0)
+                return lower - 1;
 
             var r = tempRect;
 
