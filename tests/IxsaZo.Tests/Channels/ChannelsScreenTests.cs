@@ -66,8 +66,7 @@ namespace IxsaZo.Tests.Channels
         [Fact]
         public async Task A_favourite_dragged_onto_the_top_row_of_a_scrolled_list_lands_by_that_row_and_not_first()
         {
-            var data = Path.Combine(Path.GetDirectoryName(ThisFile()), "station-favorites.json");
-            using var session = AppSession.Start(dataPath: data);
+            using var session = AppSession.Start(dataPath: FavoritesData());
             session.WaitFor("\"Channel 1\"");
             session.Run("menu edit_favorites");
             session.Run("scroll manageFavoritesListView 4");
@@ -175,9 +174,11 @@ namespace IxsaZo.Tests.Channels
             }
         }
 
-        // The channel names on the screen, top to bottom; lists out of sight show no rows.
-        private static string ThisFile([CallerFilePath] string path = null) => path;
+        // Twelve channels, all of them the demo member's favourites, more than a list shows at once.
+        private static string FavoritesData([CallerFilePath] string here = null) =>
+            Path.Combine(Path.GetDirectoryName(here), "station-favorites.json");
 
+        // The channel names on the screen, top to bottom; lists out of sight show no rows.
         private static string[] ShownChannels(string screen) =>
             Regex.Matches(screen, "#channelNameTextView \"([^\"]*)\"").Select(m => m.Groups[1].Value).ToArray();
 
