@@ -131,7 +131,6 @@ namespace IxsaZo.Android.Views
                     srcDragPos = dragPos = itemnum;
 
                     height = Height;
-                    int touchSlop = this.touchSlop;
                     // Scroll zones are the top and bottom thirds, moved past the touch point by
                     // touchSlop so a drag starting inside one does not scroll at once. Example:
                     // height 900, y 250, slop 16 gives 234 and 600.
@@ -268,11 +267,11 @@ namespace IxsaZo.Android.Views
 
             var r = tempRect;
 
-            for (int childCount = ChildCount - 1; childCount >= 0; childCount--)
+            for (int childIndex = ChildCount - 1; childIndex >= 0; childIndex--)
             {
-                GetChildAt(childCount).GetHitRect(r);
+                GetChildAt(childIndex).GetHitRect(r);
                 if (r.Contains(x, y))
-                    return FirstVisiblePosition + childCount;
+                    return FirstVisiblePosition + childIndex;
             }
             return -1;
         }
@@ -281,8 +280,8 @@ namespace IxsaZo.Android.Views
         {
             // The probe sits half a row above the floating image's top edge. Example: y 500,
             // dragPointY 40 and half row 60 probe at 400.
-            int hoveredId = y - dragPointY - itemHeightHalf;
-            int itemnum = MyPointToPosition(0, hoveredId);
+            int hoveredY = y - dragPointY - itemHeightHalf;
+            int itemnum = MyPointToPosition(0, hoveredY);
 
             if (itemnum >= 0)
             {
@@ -290,7 +289,7 @@ namespace IxsaZo.Android.Views
                 if (itemnum <= srcDragPos)
                     itemnum += 1;
             }
-            else if (hoveredId < 0)
+            else if (hoveredY < 0)
                 itemnum = 0;
             return itemnum;
         }
@@ -338,12 +337,12 @@ namespace IxsaZo.Android.Views
         /// </summary>
         private void DoExpansion() //sets height for drag
         {
-            int childItemId = dragPos - FirstVisiblePosition;
+            int targetChildPos = dragPos - FirstVisiblePosition;
             // Dragged down, the item lands after the target row, so the gap opens on the row below it.
             if (dragPos > srcDragPos)
-                childItemId++;
-            int myPos = HeaderViewsCount;
-            View dragView = GetChildAt(srcDragPos - FirstVisiblePosition);
+                targetChildPos++;
+            int headerViewsCount = HeaderViewsCount;
+            View sourceView = GetChildAt(srcDragPos - FirstVisiblePosition);
             for (int childItemPos = 0;; childItemPos++)
             {
                 View child = GetChildAt(childItemPos);
@@ -353,9 +352,9 @@ namespace IxsaZo.Android.Views
                 itemHeight = itemHeightNormal;
                 ViewStates visibility = ViewStates.Visible;
                 // A target inside the header rows puts the gap on the first row after the headers.
-                if (dragPos < myPos && childItemPos == myPos)
+                if (dragPos < headerViewsCount && childItemPos == headerViewsCount)
                 {
-                    if (child.Equals(dragView))
+                    if (child.Equals(sourceView))
                     {
                         visibility = ViewStates.Invisible;
                     }
@@ -365,7 +364,7 @@ namespace IxsaZo.Android.Views
                         itemHeight = itemHeightExpanded;
                     }
                 }
-                else if (child.Equals(dragView))
+                else if (child.Equals(sourceView))
                 {
                     // Over its own slot, or as the last row, the source keeps its height but is
                     // hidden; otherwise it shrinks to 1 px.
@@ -378,7 +377,7 @@ namespace IxsaZo.Android.Views
                         itemHeight = 1;
                     }
                 }
-                else if (childItemPos == childItemId && dragPos >= myPos && dragPos < Count)
+                else if (childItemPos == targetChildPos && dragPos >= headerViewsCount && dragPos < Count)
                     itemHeight = itemHeightExpanded;
 
                 ViewGroup.LayoutParams viewGroupParams = child.LayoutParameters;
@@ -421,7 +420,7 @@ namespace IxsaZo.Android.Views
             v.SetImageBitmap(bm);
             dragBitmap = bm;
 
-            windowManager = (IWindowManager)Context.GetSystemService("window").JavaCast<IWindowManager>();
+            windowManager = Context.GetSystemService(Context.WindowService).JavaCast<IWindowManager>();
             windowManager.AddView(v, windowParams);
             dragView = v;
         }
@@ -430,7 +429,7 @@ namespace IxsaZo.Android.Views
         {
             if (dragView != null)
             {
-                var windowManager = (IWindowManager)Context.GetSystemService("window").JavaCast<IWindowManager>();
+                var windowManager = Context.GetSystemService(Context.WindowService).JavaCast<IWindowManager>();
                 windowManager.RemoveView(dragView);
                 dragView.Visibility = ViewStates.Gone;
                 dragView.SetImageDrawable(null);

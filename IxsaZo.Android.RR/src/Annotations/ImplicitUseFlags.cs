@@ -7,7 +7,7 @@ namespace IxsaZo.Annotations
     /// Default is Access, Assign and InstantiatedWithFixedConstructorSignature together, which is
     /// 7. InstantiatedNoFixedConstructorSignature is not part of it.
     /// </summary>
-    Default = 1 | 2 | 4,
+    Default = Access | Assign | InstantiatedWithFixedConstructorSignature,
     Access = 1,
     Assign = 2,
     InstantiatedWithFixedConstructorSignature = 4,
