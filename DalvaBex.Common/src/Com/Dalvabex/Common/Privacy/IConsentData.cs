@@ -332,8 +332,8 @@ namespace Com.Dalvabex.Common.Privacy {
 		{
 			if (id_getCurrentPrivacyPolicyLink_Ljava_lang_String_ == IntPtr.Zero)
 				id_getCurrentPrivacyPolicyLink_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "getCurrentPrivacyPolicyLink", "(Ljava/lang/String;)Ljava/lang/String;");
-			// Unlike the static wrappers here, there is no try/finally, so if the Java call
-			// throws, native_p0 is only released when the JNI frame ends.
+			// Unlike the static wrappers in ConsentStatus, there is no try/finally, so if the Java
+			// call throws, native_p0 is only released when the JNI frame ends.
 			IntPtr native_p0 = JNIEnv.NewString (p0);
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (native_p0);
