@@ -13,7 +13,7 @@ namespace DalvaBex.Common {
 		/// </summary>
 		internal static new IntPtr java_class_handle;
 		/// <summary>
-		/// Every method ID below is looked up against this class. It must name the same Java class
+		/// Every method ID of the manager is looked up against this class. It must name the same Java class
 		/// as the Register attribute above, or GetMethodID fails at run time.
 		/// </summary>
 		internal static IntPtr class_ref {
