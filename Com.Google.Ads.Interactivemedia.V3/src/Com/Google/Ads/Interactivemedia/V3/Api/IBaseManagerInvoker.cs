@@ -312,9 +312,7 @@ namespace Com.Google.Ads.Interactivemedia.V3.Api {
 		static IntPtr n_GetAdProgress (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Google.Ads.Interactivemedia.V3.Api.IBaseManager __this = global::Java.Lang.Object.GetObject<Com.Google.Ads.Interactivemedia.V3.Api.IBaseManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			// The cast picks the IAdProgressProvider member, which this invoker implements
-			// alongside IBaseManager.
-			return JNIEnv.ToLocalJniHandle (((global::Com.Google.Ads.Interactivemedia.V3.Api.Player.IAdProgressProvider)__this).AdProgress);
+			return JNIEnv.ToLocalJniHandle (__this.AdProgress);
 		}
 
 		IntPtr id_getAdProgress;
