@@ -16,7 +16,7 @@ namespace Com.Google.Ads.Interactivemedia.V3.Api {
 			// Metadata.xml XPath field reference: path="/api/package[@name='com.google.ads.interactivemedia.v3.api']/class[@name='AdError']/class[@name='AdError.AdErrorType']/field[@name='LOAD']"
 			[Register ("LOAD")]
 			public static global::Com.Google.Ads.Interactivemedia.V3.Api.AdError.AdErrorType Load {
-				// Each read returns a fresh wrapper around the static field value.
+				// Each read fetches the static field value again and wraps it.
 				get {
 					if (LOAD_jfieldId == IntPtr.Zero)
 						LOAD_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "LOAD", "Lcom/google/ads/interactivemedia/v3/api/AdError$AdErrorType;");

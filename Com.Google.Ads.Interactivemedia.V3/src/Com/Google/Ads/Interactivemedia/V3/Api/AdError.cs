@@ -12,7 +12,7 @@ namespace Com.Google.Ads.Interactivemedia.V3.Api {
 		internal static IntPtr java_class_handle;
 		/// <summary>
 		/// Method ID of the Java constructor that takes a type, an int code and a message. It stays
-		/// zero until the first base-class construction looks it up.
+		/// zero until the first construction through that overload looks it up.
 		/// </summary>
 		static IntPtr id_ctor_Lcom_google_ads_interactivemedia_v3_api_AdError_AdErrorType_ILjava_lang_String_;
 		/// <summary>

@@ -69,8 +69,8 @@ namespace Com.Google.Ads.Interactivemedia.V3.Api {
 		}
 
 		/// <summary>
-		/// Java calls this when a managed listener is registered; the Java side keeps ownership of
-		/// native__this.
+		/// Java calls this when onCompanionAdClick runs on a managed listener; the Java side keeps
+		/// ownership of native__this.
 		/// </summary>
 		static void n_OnCompanionAdClick (IntPtr jnienv, IntPtr native__this)
 		{
