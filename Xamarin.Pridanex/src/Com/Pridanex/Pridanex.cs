@@ -53,7 +53,7 @@ namespace Com.Pridanex {
 
 		static IntPtr a_jfieldId;
 		/// <summary>
-		/// Every member of this class is static and forwards to a static method or field of
+		/// Every bound member of this class is static and forwards to a static method or field of
 		/// com.pridanex.Pridanex over JNI. Each member caches its JNI ID in its own static IntPtr
 		/// on first use. "new" hides the base class's members of the same name.
 		/// </summary>

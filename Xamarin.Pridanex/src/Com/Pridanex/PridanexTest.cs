@@ -47,8 +47,8 @@ namespace Com.Pridanex {
 					return;
 				}
 
-				// The exact base type is abstract in C#, so this branch is reached only by way of
-				// the invoker or a direct Java peer.
+				// The exact base type is abstract in C#, so GetType() never equals it and this
+				// branch is not reached.
 				if (id_ctor == IntPtr.Zero)
 					id_ctor = JNIEnv.GetMethodID (class_ref, "<init>", "()V");
 				SetHandle (

@@ -10,7 +10,7 @@ namespace Com.Pridanex
     internal class PridanexTestInvoker : global::Com.Pridanex.PridanexTest
     {
         /// <summary>
-        /// A different ThresholdType means base members take the nonvirtual route for this wrapper.
+        /// Matches GetType() for this wrapper, so base members take the virtual JNI call.
         /// </summary>
         protected override global::System.Type ThresholdType
         {
