@@ -10,7 +10,6 @@ namespace Com.Pridanex {
 	public class PridanexVar : global::Java.Lang.Object {
 
 		internal static new IntPtr java_class_handle;
-		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "IDE0051:Remove unused member", Justification = "Generated interop member")]
 		internal static new IntPtr class_ref {
 			get {
 				// FindClass stores the global class reference in java_class_handle on first use
