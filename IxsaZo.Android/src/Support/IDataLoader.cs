@@ -1,24 +1,23 @@
 using System;
 
+using IxsaZo.Api;
+
 namespace IxsaZo.Support
 {
     /// <summary>
-    /// Loads items of T page by page, including pages added before the current ones.
+    /// A loader that fetches paged data and tells callers where an item sits by page and by its
+    /// position within that page.
     /// </summary>
-    public interface IDataLoader<T> where T:new()
+    public interface IDataLoader
     {
-        event EventHandler<DataLoadEventArgs> DataFinishedLoading;
-        event EventHandler<DataLoadEventArgs> DataStartedLoading;
+        event EventHandler<DataLoadEventArgs> DataLoaded;
+        event EventHandler<DataLoadEventArgs> DataLoading;
 
         bool Loading { get; }
-        bool IsLoadingDataToPrepend { get; }
+        bool LoadingPrepend { get; }
         int ItemCount { get; }
 
-        /// <summary>
-        /// Returns the item's position within its page, while GetPageOf returns the page number.
-        /// </summary>
-        int GetIndexOnPageOf(T item);
-
-        int GetPageOf(T item);
+        int GetIndexOnPageOf(IxsaZoAPI.IPaginateAble item);
+        int GetPageOf(IxsaZoAPI.IPaginateAble item);
     }
 }
