@@ -67,7 +67,7 @@ namespace IxsaZo.Android.Fragments
 		private RecyclerView.LayoutManager layoutManager;
 		private bool allowFreeTrial;
 		private Channel longClickedChannel;
-		private int longCickedPosition;
+		private int longClickedPosition;
 		private TextView upsellHeaderLabel;
 		private TextView upsellMainLabel;
 		private TextView contractedPremiumBannerLabel;
@@ -95,14 +95,14 @@ namespace IxsaZo.Android.Fragments
 			Activity.MenuInflater.Inflate(Resource.Menu.context, menu);
 			// Decided from the channel stored by the last long press, which is set before this
 			// menu opens.
-			var favoritesFilter = app.ChannelIsFavorite(longClickedChannel);
+			var isFavorite = app.ChannelIsFavorite(longClickedChannel);
 
 			var removeItem = menu.FindItem(Resource.Id.remove);
 			var addItem = menu.FindItem(Resource.Id.add);
-			removeItem.SetVisible(favoritesFilter);
-			addItem.SetVisible(!favoritesFilter);
+			removeItem.SetVisible(isFavorite);
+			addItem.SetVisible(!isFavorite);
 
-			if (favoritesFilter)
+			if (isFavorite)
 				removeItem.SetTitle(Resources.GetString(Resource.String.remove_channel_favorite, longClickedChannel.Name));
 			else
 				addItem.SetTitle(Resources.GetString(Resource.String.add_channel_favorite, longClickedChannel.Name));
@@ -112,19 +112,19 @@ namespace IxsaZo.Android.Fragments
 		{
 			// Favourite state is read before the toggle, so true here means the channel has just
 			// been removed.
-			var filterFavorites = app.ChannelIsFavorite(longClickedChannel);
+			var wasFavorite = app.ChannelIsFavorite(longClickedChannel);
 			((Application)Activity.Application).App.ToggleFavorite(longClickedChannel);
 			// The long press gave an adapter position; a row scrolled out of sight has no view, and the
 			// toast is skipped.
-			var view = ChannelListView.FindViewHolderForAdapterPosition(longCickedPosition)?.ItemView;
+			var view = ChannelListView.FindViewHolderForAdapterPosition(longClickedPosition)?.ItemView;
 
 			if (view == null)
 				return false;
 
 			var favoriteImageView = view.FindViewById<ImageView>(Resource.Id.favoriteImageView);
-			favoriteImageView.Visibility = filterFavorites ? ViewStates.Gone : ViewStates.Visible;
+			favoriteImageView.Visibility = wasFavorite ? ViewStates.Gone : ViewStates.Visible;
 
-			var toastText = Resources.GetString(filterFavorites ? Resource.String.channel_favorite_removed : Resource.String.channel_favorite_added, longClickedChannel.Name);
+			var toastText = Resources.GetString(wasFavorite ? Resource.String.channel_favorite_removed : Resource.String.channel_favorite_added, longClickedChannel.Name);
 			Toast.MakeText(Activity, toastText, ToastLength.Short).Show();
 			return true;
 		}
@@ -419,7 +419,7 @@ namespace IxsaZo.Android.Fragments
 		{
 			logger.Info("Channel {0} long-pressed, position is {1}", e.Channel.Key, e.Position);
 			longClickedChannel = e.Channel;
-			longCickedPosition = e.Position;
+			longClickedPosition = e.Position;
 		}
 
 		private void AppOnPropertyChanged(object sender, PropertyChangedEventArgs args)

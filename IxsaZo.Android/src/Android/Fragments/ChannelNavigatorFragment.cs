@@ -740,13 +740,13 @@ namespace IxsaZo.Android.Fragments
 
 		private class StyleListAdapter : ArrayAdapter<IxsaZoAPI.ChannelFilter>
 		{
-			private readonly ChannelNavigatorFragment context;
+			private readonly ChannelNavigatorFragment fragment;
 			private readonly List<IxsaZoAPI.ChannelFilter> items;
 
-			public StyleListAdapter(ChannelNavigatorFragment context, List<IxsaZoAPI.ChannelFilter> items) : base(
-				context.Activity, Resource.Layout.ChannelFiltersStyleTile, items)
+			public StyleListAdapter(ChannelNavigatorFragment fragment, List<IxsaZoAPI.ChannelFilter> items) : base(
+				fragment.Activity, Resource.Layout.ChannelFiltersStyleTile, items)
 			{
-				this.context = context;
+				this.fragment = fragment;
 				this.items = items;
 			}
 
@@ -765,7 +765,7 @@ namespace IxsaZo.Android.Fragments
 
 				if (holder == null)
 				{
-					v = context.Activity.LayoutInflater.Inflate(Resource.Layout.ChannelFiltersStyleTile, null);
+					v = fragment.Activity.LayoutInflater.Inflate(Resource.Layout.ChannelFiltersStyleTile, null);
 					holder = new ViewHolder
 					{
 						StyleNameTextView = v.FindViewById<TextView>(Resource.Id.styleTileTextView),

@@ -11,10 +11,10 @@ namespace IxsaZo.Android.Fragments
             /// <summary>
             /// Starts from the view model's tracks, as GetView reads its rows from them.
             /// </summary>
-            public TracksAdapter(PurchasedFragment context, PurchasedTracksViewModel viewModel)
-                : base(context.Activity, Resource.Layout.list_item_track, viewModel.Tracks.Cast<IxsaZoAPI.IPaginateAble>().ToList())
+            public TracksAdapter(PurchasedFragment fragment, PurchasedTracksViewModel viewModel)
+                : base(fragment.Activity, Resource.Layout.list_item_track, viewModel.Tracks.Cast<IxsaZoAPI.IPaginateAble>().ToList())
             {
-                this.context = context;
+                this.fragment = fragment;
                 this.viewModel = viewModel;
             }
         }

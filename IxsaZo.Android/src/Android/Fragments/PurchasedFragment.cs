@@ -200,7 +200,7 @@ namespace IxsaZo.Android.Fragments
 
         private partial class TracksAdapter : ArrayAdapter<IxsaZoAPI.IPaginateAble>
         {
-            private readonly PurchasedFragment context;
+            private readonly PurchasedFragment fragment;
             private readonly PurchasedTracksViewModel viewModel;
 
             internal event EventHandler<PlayPauseClickEventArgs> TogglePlayClicked;
@@ -220,7 +220,7 @@ namespace IxsaZo.Android.Fragments
                 // A recycled view without a ViewHolder tag is inflated anew, like a missing view.
                 if (viewHolder == null)
                 {
-                    view = context.Activity.LayoutInflater.Inflate(Resource.Layout.list_item_track, null);
+                    view = fragment.Activity.LayoutInflater.Inflate(Resource.Layout.list_item_track, null);
                     viewHolder = new ViewHolder
                     {
                         ArtImageView = view.FindViewById<ImageView>(Resource.Id.imageView_listtrack_art),
@@ -239,14 +239,14 @@ namespace IxsaZo.Android.Fragments
                 viewHolder.ArtistTextView.Text = track.DisplayArtist;
                 viewHolder.TitleTextView.Text = track.DisplayTitle;
                 // A missing length shows the unknown-time string.
-                viewHolder.DurationTextView.Text = track.Length?.FormatAsPlaybackTime() ?? context.Resources.GetString(Resource.String.time_unknown);
+                viewHolder.DurationTextView.Text = track.Length?.FormatAsPlaybackTime() ?? fragment.Resources.GetString(Resource.String.time_unknown);
 
                 if (track.HasArtwork)
                 {
                     // The artwork URL is scaled to the row's art size in pixels, so the download
                     // matches the displayed size.
                     var artworkUri = IxsaZoAPI.GetProportionallyScaledImageUri(viewModel.GetImageUrlTemplate(track),
-                        context.Resources.GetDimensionPixelSize(Resource.Dimension.list_track_art_size));
+                        fragment.Resources.GetDimensionPixelSize(Resource.Dimension.list_track_art_size));
                     UrlImageViewHelper.SetUrlDrawable(viewHolder.ArtImageView, artworkUri.AbsoluteUri);
                 }
                 else
