@@ -19,7 +19,7 @@ namespace IxsaZo.Android.Activities
         {
         }
 
-        public ContactBaseActivity(IntPtr a, global::Android.Runtime.JniHandleOwnership b) : base(a, b)
+        public ContactBaseActivity(IntPtr handle, global::Android.Runtime.JniHandleOwnership transfer) : base(handle, transfer)
         {
         }
 

@@ -19,8 +19,8 @@ namespace IxsaZo.Android.UI
             this.height = height;
         }
 
-        public void ChooseHeight(ICharSequence text, int start, int end, int spanStarTv,
-                                 int v, Paint.FontMetricsInt fm)
+        public void ChooseHeight(ICharSequence text, int start, int end, int spanstartv,
+                                 int lineHeight, Paint.FontMetricsInt fm)
         {
             // Bottom and Descent both grow, so the added space lands under the text rather than
             // between baseline and glyphs.
