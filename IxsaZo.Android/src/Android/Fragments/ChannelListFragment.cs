@@ -113,7 +113,7 @@ namespace IxsaZo.Android.Fragments
 			// Favourite state is read before the toggle, so true here means the channel has just
 			// been removed.
 			var wasFavorite = app.ChannelIsFavorite(longClickedChannel);
-			((Application)Activity.Application).App.ToggleFavorite(longClickedChannel);
+			app.ToggleFavorite(longClickedChannel);
 			// The long press gave an adapter position; a row scrolled out of sight has no view, and the
 			// toast is skipped.
 			var view = ChannelListView.FindViewHolderForAdapterPosition(longClickedPosition)?.ItemView;

@@ -433,7 +433,7 @@ namespace IxsaZo.Android.Fragments
 
 		private global::Android.Support.Design.Widget.TabLayout.Tab CreateTab(string listMode)
 		{
-			var v = (ViewGroup)LayoutInflater.FromContext(Activity)
+			var v = LayoutInflater.FromContext(Activity)
 				.Inflate(Resource.Layout.ChannelFiltersTabItem, null);
 			var title = v.FindViewById<TextView>(Resource.Id.tabTitle);
 
@@ -478,7 +478,7 @@ namespace IxsaZo.Android.Fragments
 			if (selectTab && tabDictionary.TryGetValue(newMode, out var tab))
 			{
 				tab.Select();
-				((TextView)tab.CustomView.FindViewById(Resource.Id.tabTitle))
+				tab.CustomView.FindViewById<TextView>(Resource.Id.tabTitle)
 					.SetTextColor(Util.GetColor(Resource.Color.tabTitleSelected, Activity));
 			}
 

@@ -44,10 +44,10 @@ namespace IxsaZo.Android.Fragments
 
             app = ((Application)Activity.Application).App;
             Title = Resources.GetString(Resource.String.purchased_title);
-            audioPlayer = ((Application)MainActivity.Application).App.AudioPlayer;
+            audioPlayer = app.AudioPlayer;
             // The view model is built once per fragment instance and disposed in OnDestroy, so it
             // outlives view recreation.
-            viewModel = new PurchasedTracksViewModel(((Application)Activity.ApplicationContext).App, CachedPage);
+            viewModel = new PurchasedTracksViewModel(app, CachedPage);
         }
 
         public override void OnDestroy()
