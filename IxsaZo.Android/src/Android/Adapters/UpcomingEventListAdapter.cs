@@ -235,8 +235,7 @@ namespace IxsaZo.Android.Adapters
             if (bannerWidth != 0)
                 return bannerWidth;
 
-            ViewGroup.LayoutParams lp = imageView.LayoutParameters;
-            bannerWidth = lp.Width;
+            bannerWidth = imageView.LayoutParameters.Width;
 
             return bannerWidth;
         }
@@ -254,7 +253,7 @@ namespace IxsaZo.Android.Adapters
             var start = new Java.Util.Date(ue.Event.StartAt.Value.ToUnixTimeMilliseconds());
             var end = new Java.Util.Date(ue.Event.EndAt.Value.ToUnixTimeMilliseconds());
 
-            return "" + DateFormat.GetTimeFormat(context).Format(start) + " - " + DateFormat.GetTimeFormat(context).Format(end);
+            return DateFormat.GetTimeFormat(context).Format(start) + " - " + DateFormat.GetTimeFormat(context).Format(end);
         }
 
         public class UpcomingEventClickEventArgs : System.EventArgs

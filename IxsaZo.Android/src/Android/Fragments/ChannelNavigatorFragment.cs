@@ -295,8 +295,7 @@ namespace IxsaZo.Android.Fragments
 					// If a favorites update arrives during editing, the edit copy is rebuilt from
 					// the new ViewModel list, and any reordering or removals not yet saved are
 					// lost.
-					bool wasEditingFavorites = editingFavorites;
-					if (wasEditingFavorites)
+					if (editingFavorites)
 					{
 						StartFavoritesEditing();
 					}
