@@ -113,7 +113,7 @@ namespace IxsaZo.Ads
                     cts = new CancellationTokenSource();
                     // A null timeout becomes -1 ms, which Task.Delay treats as infinite, so the
                     // session then only ends via cancellation, never by expiry.
-                    var timeout = ruleContainer.SessionTimeout ?? TimeSpan.FromMilliseconds(-1);
+                    var timeout = ruleContainer.SessionTimeout ?? Timeout.InfiniteTimeSpan;
                     await Task.Delay(timeout, cts.Token);
 
                     SessionStart = null;

@@ -73,7 +73,7 @@ namespace IxsaZo.Streaming
             BitRate = (Length * 8) * SampleRate / (framesInBlock * SamplesPerBlock);
             // TimeSpan ticks are 100 ns: one 1024-sample block at 44100 Hz is about 232199 ticks,
             // roughly 23.2 ms.
-            Duration = new TimeSpan(10000000L * framesInBlock * 1024L / SampleRate);
+            Duration = new TimeSpan(TimeSpan.TicksPerSecond * framesInBlock * SamplesPerBlock / SampleRate);
 
             return true;
         }

@@ -508,7 +508,7 @@ namespace IxsaZo.Android.Fragments
 
 		private void RefreshFavorites()
 		{
-			double now = (DateTimeOffset.UtcNow - new DateTimeOffset(1970, 1, 1, 0, 0, 0, TimeSpan.Zero))
+			double now = (DateTimeOffset.UtcNow - DateTimeOffset.UnixEpoch)
 				.TotalSeconds;
 			// Refreshes closer together than MinSecondsBetweenFavoritesRefresh are dropped.
 			// Example: a refresh at second 1000 means calls up to second 1010 do nothing.
