@@ -295,8 +295,7 @@ namespace IxsaZo.Android.Fragments
 					// If a favorites update arrives during editing, the edit copy is rebuilt from
 					// the new ViewModel list, and any reordering or removals not yet saved are
 					// lost.
-					bool wasEditingFavorites = editingFavorites;
-					if (wasEditingFavorites)
+					if (editingFavorites)
 					{
 						StartFavoritesEditing();
 					}
@@ -433,7 +432,7 @@ namespace IxsaZo.Android.Fragments
 
 		private global::Android.Support.Design.Widget.TabLayout.Tab CreateTab(string listMode)
 		{
-			var v = (ViewGroup)LayoutInflater.FromContext(Activity)
+			var v = LayoutInflater.FromContext(Activity)
 				.Inflate(Resource.Layout.ChannelFiltersTabItem, null);
 			var title = v.FindViewById<TextView>(Resource.Id.tabTitle);
 
@@ -478,7 +477,7 @@ namespace IxsaZo.Android.Fragments
 			if (selectTab && tabDictionary.TryGetValue(newMode, out var tab))
 			{
 				tab.Select();
-				((TextView)tab.CustomView.FindViewById(Resource.Id.tabTitle))
+				tab.CustomView.FindViewById<TextView>(Resource.Id.tabTitle)
 					.SetTextColor(Util.GetColor(Resource.Color.tabTitleSelected, Activity));
 			}
 
@@ -509,7 +508,7 @@ namespace IxsaZo.Android.Fragments
 
 		private void RefreshFavorites()
 		{
-			double now = (DateTimeOffset.UtcNow - new DateTimeOffset(1970, 1, 1, 0, 0, 0, TimeSpan.Zero))
+			double now = (DateTimeOffset.UtcNow - DateTimeOffset.UnixEpoch)
 				.TotalSeconds;
 			// Refreshes closer together than MinSecondsBetweenFavoritesRefresh are dropped.
 			// Example: a refresh at second 1000 means calls up to second 1010 do nothing.
@@ -740,13 +739,13 @@ namespace IxsaZo.Android.Fragments
 
 		private class StyleListAdapter : ArrayAdapter<IxsaZoAPI.ChannelFilter>
 		{
-			private readonly ChannelNavigatorFragment context;
+			private readonly ChannelNavigatorFragment fragment;
 			private readonly List<IxsaZoAPI.ChannelFilter> items;
 
-			public StyleListAdapter(ChannelNavigatorFragment context, List<IxsaZoAPI.ChannelFilter> items) : base(
-				context.Activity, Resource.Layout.ChannelFiltersStyleTile, items)
+			public StyleListAdapter(ChannelNavigatorFragment fragment, List<IxsaZoAPI.ChannelFilter> items) : base(
+				fragment.Activity, Resource.Layout.ChannelFiltersStyleTile, items)
 			{
-				this.context = context;
+				this.fragment = fragment;
 				this.items = items;
 			}
 
@@ -765,7 +764,7 @@ namespace IxsaZo.Android.Fragments
 
 				if (holder == null)
 				{
-					v = context.Activity.LayoutInflater.Inflate(Resource.Layout.ChannelFiltersStyleTile, null);
+					v = fragment.Activity.LayoutInflater.Inflate(Resource.Layout.ChannelFiltersStyleTile, null);
 					holder = new ViewHolder
 					{
 						StyleNameTextView = v.FindViewById<TextView>(Resource.Id.styleTileTextView),
